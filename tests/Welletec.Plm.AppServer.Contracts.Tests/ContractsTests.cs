@@ -8,7 +8,6 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Xml.Linq;
-using Welletec.Plm.AppServer.Contracts;
 
 namespace Welletec.Plm.AppServer.Contracts.Tests
 {
