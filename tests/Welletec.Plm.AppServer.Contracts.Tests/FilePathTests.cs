@@ -21,6 +21,7 @@ namespace Welletec.Plm.AppServer.Contracts.Tests
         [Theory]
         [InlineData("../x", "a.txt", nameof(FilePath.Directory))]
         [InlineData("a/../../b", "a.txt", nameof(FilePath.Directory))]
+        [InlineData(@"\\server\share", "a.txt", nameof(FilePath.Directory))]
         [InlineData("docs", "", nameof(FilePath.Filename))]
         [InlineData("docs", "a/b.txt", nameof(FilePath.Filename))]
         public void RefusesDirectoriesOutsideTheRootAndBadFileNames(string directory, string filename, string refused)

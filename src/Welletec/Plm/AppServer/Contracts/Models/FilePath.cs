@@ -161,7 +161,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
 			if (path == null)
 				return false;
 
-			return path.StartsWith("\\\\");
+			return path.StartsWith("\\\\") || path.StartsWith("//");
 		}
 
 		/// <summary>
