@@ -281,9 +281,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
 		/// </returns>
 		public override string ToString()
 		{
-			var filePath = GetSanitizedPath();
-
-			return filePath;
+			return GetSanitizedPath();
 		}
 
 		/// <summary>
@@ -293,9 +291,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
 		{
 			var correctDirectory = Directory.Replace('\\', Path.DirectorySeparatorChar);
 			// With an empty root directory, Path.Combine returns just the file name.
-			var filePath = Path.Combine(correctDirectory, Filename);
-
-			return filePath;
+			return Path.Combine(correctDirectory, Filename);
 		}
 
 		/// <summary>
