@@ -310,10 +310,10 @@ namespace Welletec.Plm.AppServer.Contracts.Models
 		/// <returns>Нормализованный относительный путь.</returns>
 		private static string GetSanitizedPath(string path)
 		{
-			var separator = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? "C:\\" : "/";
+			var root = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? "C:\\" : "/";
 			// The path is placed under a fixed root ("C:\" on Windows, "/" elsewhere) and then
 			// taken relative to that same root, so the result is always relative.
-			path = PathExtra.GetRelativePath(separator.Replace("\\", "/"), Path.Combine(separator, path).Replace("\\", "/"));
+			path = PathExtra.GetRelativePath(root.Replace("\\", "/"), Path.Combine(root, path).Replace("\\", "/"));
 			return path.Replace("\\", "/");
 		}
 
